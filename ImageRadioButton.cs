@@ -19,11 +19,11 @@ namespace MixinSample
         Image checkedImage = null;
 
         public void ImageButtonModuleConstructor(){
-            this.MouseEnter += (m, n) => {
+            this.MouseEnter += (sender, e) => {
                 this.isHovered = true;
                 this.Invalidate();
             };
-            this.MouseLeave += (m, n) => {
+            this.MouseLeave += (sender, e) => {
                 this.isHovered = false;
                 this.Invalidate();
             };
@@ -37,7 +37,7 @@ namespace MixinSample
                 EventInfo eventInfo = this.GetType().GetEvent("CheckedChanged");
                 eventInfo.AddEventHandler(
                     this, 
-                    new System.EventHandler((m, n) => {
+                    new System.EventHandler((sender, e) => {
                         this.isChecked = (bool)this.checkedPropertyInfo.GetValue(this, null);
                         this.Invalidate();
                     }
