@@ -92,7 +92,7 @@ namespace MixinSample
 
         [Category("表示")]
         [Description("ホバー状態の時にコントロールに表示されるイメージです。")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Image HoveredImage {
             get {
                 return hoveredImage;
@@ -104,7 +104,7 @@ namespace MixinSample
         }
         [Category("表示")]
         [Description("チェック状態の時にコントロールに表示されるイメージです。")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Image CheckedImage
         {
             get

@@ -90,7 +90,7 @@ namespace MixinSample
 
         [Category("表示")]
         [Description("ホバー状態の時にコントロールに表示されるイメージです。")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Image HoveredImage {
             get {
                 return hoveredImage;
@@ -101,7 +101,7 @@ namespace MixinSample
         }
         [Category("表示")]
         [Description("チェック状態の時にコントロールに表示されるイメージです。")]
-        [DefaultValue((string)null)]
+        [DefaultValue(null)]
         public Image CheckedImage
         {
             get
